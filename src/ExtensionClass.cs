@@ -26,13 +26,13 @@ namespace me_taskbroker
         public static string SmartNormalize(this string s, System.Text.NormalizationForm normalizationForm)
         {
             // Already-normalized input returns the same instance without allocating.
-            if (s.ToString(System.Globalization.CultureInfo.InvariantCulture).IsNormalized(normalizationForm))
+            if (s.IsNormalized(normalizationForm))
             {
                 return s;
             }
             try
             {
-                return s.ToString(System.Globalization.CultureInfo.InvariantCulture).Normalize(normalizationForm);
+                return s.Normalize(normalizationForm);
             }
             catch {
                 return s;
