@@ -40,8 +40,6 @@ namespace me_taskbroker
         }
         public static string WrapNormalization(this string s, bool bForceNormalization = false, System.Text.Encoding pEncoding = null, System.Text.NormalizationForm UseNormalization = System.Text.NormalizationForm.FormD)
         {
-            string rv;
-
             // Reference comparison: only the Encoding.UTF8 instance enables normalization; null,
             // the default, or any other encoding returns s unchanged.
             if (pEncoding == System.Text.Encoding.UTF8)
@@ -52,11 +50,11 @@ namespace me_taskbroker
                     // SmartNormalize's own try.
                     try
                     {
-                        rv = s.SmartNormalize(UseNormalization);
+                        return s.SmartNormalize(UseNormalization);
                     }
                     catch 
                     {
-                        rv = s;
+                        return s;
                     }
                 }
                 else
@@ -68,7 +66,6 @@ namespace me_taskbroker
             {
                 return s;
             }
-            return rv;
         }
     }
 }
